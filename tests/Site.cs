@@ -20,21 +20,20 @@ public class Site : IDisposable
         int port = ((IPEndPoint)listener.LocalEndpoint).Port;
         listener.Stop();
         Root = new Uri($"http://127.0.0.1:{port}/");
-        var start = new ProcessStartInfo(Path.Combine(root, "start.sh")) { RedirectStandardOutput = true, RedirectStandardError = true };
+        var start = new ProcessStartInfo(Path.Combine(root, "start.sh"));
         start.Environment["PORT"] = port.ToString();
         start.Environment["ROOM_DB"] = Db;
         server = Process.Start(start);
-        server.BeginOutputReadLine();
-        server.BeginErrorReadLine();
-        for (int i = 0; ; i++)
+        for (int i = 0; i < 120; i++)
         {
             try
             {
-                if (Browser().Get("RoomGuid.aspx").Result.StatusCode == HttpStatusCode.OK) break;
+                if (Browser().Get("RoomGuid.aspx").Result.StatusCode == HttpStatusCode.OK) return;
             }
-            catch (Exception) when (i < 120) { }
+            catch (AggregateException) { }
             Thread.Sleep(500);
         }
+        throw new Exception("start.sh did not serve the site");
     }
 
     public Browser Browser() => new Browser(Root);
@@ -66,8 +65,9 @@ public class Browser
 
     public async Task<HttpResponseMessage> Post(string path, params string[] fields)
     {
-        var form = Regex.Matches(await Text(path), "<input type=\"hidden\" name=\"([^\"]*)\" id=\"[^\"]*\" value=\"([^\"]*)\"")
+        var form = Regex.Matches(await Text(path), "<input type=\"hidden\"[^>]*? name=\"([^\"]*)\"[^>]*? value=\"([^\"]*)\"")
             .Select(m => KeyValuePair.Create(m.Groups[1].Value, WebUtility.HtmlDecode(m.Groups[2].Value))).ToList();
+        form.RemoveAll(f => fields.Contains(f.Key));
         for (int i = 0; i < fields.Length; i += 2) form.Add(KeyValuePair.Create(fields[i], fields[i + 1]));
         return await client.PostAsync(path, new FormUrlEncodedContent(form));
     }
