@@ -76,6 +76,8 @@ public partial class manage_Room_Object : CustomerPageAction
             minfo.Point = (double)DataConverter.CLng(Point.Text);
             minfo.OrderID = DataConverter.CLng(OrderID.Text);
             minfo.Shelves = DataConverter.CLng(Shelves.Checked ? 1 : 0);
+            minfo.Validity = DataConverter.CLng(Validity.Text);
+            minfo.ObjectClass = DataConverter.CLng(ObjectClass.SelectedValue);
             minfo.ItemInfo = ItemInfo.Text;
             ill.GetUpdate(minfo);
             Response.Write("<script>alert('更新成功！');location.href='ObjectManage.aspx';</script>");
@@ -91,6 +93,8 @@ public partial class manage_Room_Object : CustomerPageAction
             minfo.Point = (double)DataConverter.CLng(Point.Text);
             minfo.OrderID = DataConverter.CLng(OrderID.Text);
             minfo.Shelves = DataConverter.CLng(Shelves.Checked ? 1 : 0);
+            minfo.Validity = DataConverter.CLng(Validity.Text);
+            minfo.ObjectClass = DataConverter.CLng(ObjectClass.SelectedValue);
             minfo.ItemInfo = ItemInfo.Text;
             ill.GetInsert(minfo);
             Response.Write("<script>alert('添加成功！');location.href='ObjectManage.aspx';</script>");

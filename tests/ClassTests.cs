@@ -1,12 +1,9 @@
 using System.Net;
-using System.Text.RegularExpressions;
 using Xunit;
 
 [Collection("site")]
 public class ClassTests(Site site)
 {
-    static string[] Shown(string page) => Regex.Matches(page, "name=\"Item\" value=\"(\\d+)\"").Select(m => m.Groups[1].Value).ToArray();
-
     string AddClasses(int count)
     {
         site.Sql($"DELETE FROM Room_Class; WITH RECURSIVE n(i) AS (SELECT 1 UNION ALL SELECT i + 1 FROM n WHERE i < {count}) INSERT INTO Room_Class (classname, classnum) SELECT '分类' || i, i FROM n;");
@@ -50,10 +47,10 @@ public class ClassTests(Site site)
         string page = await admin.Text("ClassManage.aspx");
         Assert.Contains("<span id=\"Allnum\">11</span>", page);
         Assert.Contains("<span id=\"PageSize\">2</span>", page);
-        Assert.Equal((first + 10).ToString(), Shown(page)[0]);
-        Assert.Equal(new[] { first.ToString() }, Shown(await admin.Text("ClassManage.aspx?CurrentPage=2")));
+        Assert.Equal((first + 10).ToString(), Browser.Shown(page)[0]);
+        Assert.Equal(new[] { first.ToString() }, Browser.Shown(await admin.Text("ClassManage.aspx?CurrentPage=2")));
         var response = await admin.Post("ClassManage.aspx", "__EVENTTARGET", "DropDownList1", "DropDownList1", "2");
-        Assert.Equal(new[] { first.ToString() }, Shown(await response.Content.ReadAsStringAsync()));
+        Assert.Equal(new[] { first.ToString() }, Browser.Shown(await response.Content.ReadAsStringAsync()));
     }
 
     [Fact]
@@ -61,7 +58,7 @@ public class ClassTests(Site site)
     {
         int first = int.Parse(AddClasses(3));
         var admin = site.Browser();
-        Assert.Equal(2, Shown(await admin.Text($"ClassManage.aspx?menu=del&id={first}")).Length);
+        Assert.Equal(2, Browser.Shown(await admin.Text($"ClassManage.aspx?menu=del&id={first}")).Length);
         var response = await admin.Post("ClassManage.aspx", "Item", (first + 1).ToString(), "Item", (first + 2).ToString(), "Button3", "批量删除");
         Assert.Contains("删除成功", await response.Content.ReadAsStringAsync());
         Assert.Equal("0", site.Sql("SELECT count(*) FROM Room_Class"));

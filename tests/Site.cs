@@ -59,6 +59,9 @@ public class Browser
 
     public Browser(Uri root) => client = new HttpClient(new HttpClientHandler { AllowAutoRedirect = false }) { BaseAddress = root };
 
+    // The ids of the rows that a manage page shows, by their checkboxes.
+    public static string[] Shown(string page) => Regex.Matches(page, "name=\"Item\" value=\"(\\d+)\"").Select(m => m.Groups[1].Value).ToArray();
+
     public Task<HttpResponseMessage> Get(string path) => client.GetAsync(path);
 
     public async Task<string> Text(string path) => await (await Get(path)).Content.ReadAsStringAsync();
