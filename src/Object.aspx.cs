@@ -71,9 +71,9 @@ public partial class manage_Room_Object : CustomerPageAction
             M_Room_Items minfo = ill.GetSelect(icd);
             minfo.OrnamentName = OrnamentName.Text;
             minfo.OrnamentSrc = OrnamentSrc.Text;
-            minfo.Price = (double)DataConverter.CLng(Price.Text);
-            minfo.Rank = (double)DataConverter.CLng(Rank.Text);
-            minfo.Point = (double)DataConverter.CLng(Point.Text);
+            minfo.Price = DataConverter.CDouble(Price.Text);
+            minfo.Rank = DataConverter.CDouble(Rank.Text);
+            minfo.Point = DataConverter.CDouble(Point.Text);
             minfo.OrderID = DataConverter.CLng(OrderID.Text);
             minfo.Shelves = DataConverter.CLng(Shelves.Checked ? 1 : 0);
             minfo.Validity = DataConverter.CLng(Validity.Text);
@@ -88,9 +88,9 @@ public partial class manage_Room_Object : CustomerPageAction
             M_Room_Items minfo = new M_Room_Items();
             minfo.OrnamentName = OrnamentName.Text;
             minfo.OrnamentSrc = OrnamentSrc.Text;
-            minfo.Price = (double)DataConverter.CLng(Price.Text);
-            minfo.Rank = (double)DataConverter.CLng(Rank.Text);
-            minfo.Point = (double)DataConverter.CLng(Point.Text);
+            minfo.Price = DataConverter.CDouble(Price.Text);
+            minfo.Rank = DataConverter.CDouble(Rank.Text);
+            minfo.Point = DataConverter.CDouble(Point.Text);
             minfo.OrderID = DataConverter.CLng(OrderID.Text);
             minfo.Shelves = DataConverter.CLng(Shelves.Checked ? 1 : 0);
             minfo.Validity = DataConverter.CLng(Validity.Text);

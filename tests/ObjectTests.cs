@@ -26,9 +26,9 @@ public class ObjectTests(Site site)
         Assert.Contains("添加成功", await response.Content.ReadAsStringAsync());
         string id = site.Sql("SELECT id FROM Room_Items");
         Assert.Contains($"<td>{id}</td><td>台灯</td><td>灯具</td><td>30</td>", await site.Browser().Text("ObjectManage.aspx"));
-        response = await Save("Object.aspx?menu=edit&ID=" + id, furniture, "落地灯", "50", "30");
+        response = await Save("Object.aspx?menu=edit&ID=" + id, furniture, "落地灯", "49.5", "30");
         Assert.Contains("更新成功", await response.Content.ReadAsStringAsync());
-        Assert.Equal($"{id}|落地灯|/img/1.png|50.0|1.0|2.0|3|1|30|{furniture}|说明", site.Sql("SELECT * FROM Room_Items"));
+        Assert.Equal($"{id}|落地灯|/img/1.png|49.5|1.0|2.0|3|1|30|{furniture}|说明", site.Sql("SELECT * FROM Room_Items"));
     }
 
     [Fact]
