@@ -24,27 +24,25 @@ public partial class manage_Room_ClassManage : CustomerPageAction
         DataTable dt = dll.Select_All();
         Page_list(dt, "id desc");
     }
-    public void Page_list(DataTable Cll, string order)
+    public void Page_list(DataTable dt, string order)
     {
         int currentpage;
-        int newCount = 0;
         if (Request.Form["DropDownList1"] != null)
         {
-            newCount = System.Convert.ToInt32(Request.Form["DropDownList1"]);
+            currentpage = System.Convert.ToInt32(Request.Form["DropDownList1"]);
         }
         else
         {
-            newCount = System.Convert.ToInt32(Request.QueryString["CurrentPage"]);
+            currentpage = System.Convert.ToInt32(Request.QueryString["CurrentPage"]);
         }
-        currentpage = newCount;
         if (currentpage <= 0)
         {
             currentpage = 1;
         }
 
         PagedDataSource objPds1 = new PagedDataSource();
-        Cll.DefaultView.Sort = order;
-        objPds1.DataSource = Cll.DefaultView;
+        dt.DefaultView.Sort = order;
+        objPds1.DataSource = dt.DefaultView;
         objPds1.AllowPaging = true;
         objPds1.PageSize = 10;
         objPds1.CurrentPageIndex = currentpage - 1;
@@ -53,7 +51,7 @@ public partial class manage_Room_ClassManage : CustomerPageAction
         Repeater1.DataBind();
         
         //***分页条
-        Allnum.Text = Cll.DefaultView.Count.ToString();
+        Allnum.Text = dt.DefaultView.Count.ToString();
         int allpage = objPds1.PageCount;
         //上一页
         int prevpage = currentpage - 1;
