@@ -46,8 +46,7 @@ public partial class manage_Room_AddClass : CustomerPageAction
         }
         if (classid > 0)
         {
-            M_Room_Class cm=new M_Room_Class();
-            cm=cll.GetSelect(classid);
+            M_Room_Class cm=cll.GetSelect(classid);
             cm.classname=classname.Text;
             cm.classnum=DataConverter.CLng(classnum.Text);
             cm.id = classid;

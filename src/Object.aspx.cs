@@ -43,7 +43,7 @@ public partial class manage_Room_Object : CustomerPageAction
                     OrderID.Text = oinfo.OrderID.ToString();
                     Shelves.Checked = oinfo.Shelves == 1 ? true : false;
                     Validity.Text = oinfo.Validity.ToString();
-                    ItemInfo.Text = oinfo.ItemInfo.ToString();
+                    ItemInfo.Text = oinfo.ItemInfo;
                     HiddenField Hfield = new HiddenField();
                     Hfield.ID = "ID";
                     Hfield.Value = id.ToString();
@@ -67,15 +67,15 @@ public partial class manage_Room_Object : CustomerPageAction
         if (Request.Form["ID"] != null)
         {
             //修改
-            int icd = DataConverter.CLng(Request.Form["ID"]);
-            M_Room_Items minfo = ill.GetSelect(icd);
+            int id = DataConverter.CLng(Request.Form["ID"]);
+            M_Room_Items minfo = ill.GetSelect(id);
             minfo.OrnamentName = OrnamentName.Text;
             minfo.OrnamentSrc = OrnamentSrc.Text;
             minfo.Price = DataConverter.CDouble(Price.Text);
             minfo.Rank = DataConverter.CDouble(Rank.Text);
             minfo.Point = DataConverter.CDouble(Point.Text);
             minfo.OrderID = DataConverter.CLng(OrderID.Text);
-            minfo.Shelves = DataConverter.CLng(Shelves.Checked ? 1 : 0);
+            minfo.Shelves = Shelves.Checked ? 1 : 0;
             minfo.Validity = DataConverter.CLng(Validity.Text);
             minfo.ObjectClass = DataConverter.CLng(ObjectClass.SelectedValue);
             minfo.ItemInfo = ItemInfo.Text;
@@ -92,7 +92,7 @@ public partial class manage_Room_Object : CustomerPageAction
             minfo.Rank = DataConverter.CDouble(Rank.Text);
             minfo.Point = DataConverter.CDouble(Point.Text);
             minfo.OrderID = DataConverter.CLng(OrderID.Text);
-            minfo.Shelves = DataConverter.CLng(Shelves.Checked ? 1 : 0);
+            minfo.Shelves = Shelves.Checked ? 1 : 0;
             minfo.Validity = DataConverter.CLng(Validity.Text);
             minfo.ObjectClass = DataConverter.CLng(ObjectClass.SelectedValue);
             minfo.ItemInfo = ItemInfo.Text;

@@ -127,8 +127,7 @@ public partial class manage_Room_ObjectManage : CustomerPageAction
     protected string ObjectClassname(string objectclass)
     {
         int id = DataConverter.CLng(objectclass);
-        M_Room_Class cm = new M_Room_Class();
-        cm=cll.GetSelect(id);
+        M_Room_Class cm = cll.GetSelect(id);
         return cm.classname;
     }
 }
